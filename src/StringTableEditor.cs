@@ -66,6 +66,9 @@ namespace StringTableEditor
       public StringTableEditor(string[] ak_Args)
       {
          InitializeComponent();
+         // Mono's automatic size of the top tool strip panel covers the menu row alone and hides the
+         // tool bars; without it, the panel takes the height of its rows.
+         toolStripContainer1.TopToolStripPanel.AutoSize = false;
          FillStringType();
          if (ak_Args.Length == 0)
          {
