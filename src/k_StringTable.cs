@@ -293,7 +293,8 @@ namespace StringTableEditor
         }
       }
 
-      // mk_Group is replaced only when the id is new. For a repeated id, only the name is updated.
+      // A new id creates the group. For a repeated id, e.g. a meta file read twice, the name is
+      // updated. Either way the group becomes current for the MetaInfo elements that follow.
       if (!mk_Groups.ContainsKey(li_Id))
       {
         this.mk_Group = new k_Group(li_Id, ls_Name);
@@ -301,6 +302,7 @@ namespace StringTableEditor
       }
       else
       {
+        this.mk_Group = mk_Groups[li_Id];
         mk_Groups[li_Id].Name = ls_Name;
       }
     }
@@ -637,7 +639,7 @@ namespace StringTableEditor
         lk_Writer.WriteStartElement("Strings");
 
         lk_Writer.WriteAttributeString("DefaultLcid", XmlConvert.ToString(mi_DefaultLocaleId));
-        lk_Writer.WriteAttributeString("Autoprobing", XmlConvert.ToString(mb_Autoprobing));
+        lk_Writer.WriteAttributeString("AutoProbing", XmlConvert.ToString(mb_Autoprobing));
         lk_Writer.WriteAttributeString("BaseName", ms_Basename);
         lk_Writer.WriteAttributeString("Version", ms_Version);
 

@@ -96,6 +96,11 @@ namespace StringTableEditor.Tests
       return (T)ak_Owner.GetType().GetField(as_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ak_Owner);
     }
 
+    public static void Set(object ak_Owner, string as_Name, object ak_Value)
+    {
+      ak_Owner.GetType().GetField(as_Name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ak_Owner, ak_Value);
+    }
+
     public static object Call(object ak_Owner, string as_Name, params object[] ak_Args)
     {
       return ak_Owner.GetType().GetMethod(as_Name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ak_Owner, ak_Args);
