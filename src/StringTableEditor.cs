@@ -642,9 +642,10 @@ namespace StringTableEditor
       {
          mk_GroupView.Items.Clear();
          // The string view is cleared as well; callers that need the strings call FillStringView
-         // afterwards.
+         // afterwards. Adding the selected group raises the selection handler, which rebuilds
+         // group -2, so the loop runs over a copy.
          mk_StringView.Items.Clear();
-         foreach (var i in mk_StringTable.Groups.Values)
+         foreach (var i in mk_StringTable.Groups.Values.ToArray())
          {
             AddGroupToView(i);        
          }
@@ -850,13 +851,15 @@ namespace StringTableEditor
                   mk_StringIdEdt.SelectAll();
                   return false;
                }
-               // A changed ID re-keys the string in both the table and the current group: removed
-               // under the old key, added under the new one.
+               // A changed ID re-keys the string in the table and in every group that holds it:
+               // removed under the old key, added under the new one.
+               int i_OldId = mk_StringSelected.Id;
                mk_StringTable.Strings.Remove(mk_StringSelected.Id);
-               mk_GroupSelected.Strings.Remove(mk_StringSelected.Id);
                mk_StringSelected.Id = int.Parse(mk_StringIdEdt.Text, mk_FormatProvider);
                mk_StringTable.Strings.Add(mk_StringSelected.Id, mk_StringSelected);
-               mk_GroupSelected.Strings.Add(mk_StringSelected.Id, mk_StringSelected);
+               foreach (var v_Group in mk_StringTable.Groups.Values)
+                  if (v_Group.Strings.Remove(i_OldId))
+                     v_Group.Strings.Add(mk_StringSelected.Id, mk_StringSelected);
             }
 
             // The text is stored as the translation for the language chosen in the combo.
@@ -1020,6 +1023,8 @@ namespace StringTableEditor
             if (me_Status == e_StringViewState.New || me_Status == e_StringViewState.Edit)
             {
                mk_GroupSelected.AddString(mk_StringSelected.Id, mk_StringSelected);
+               // Every string of the table is also in "All Strings".
+               mk_StringTable.Groups[-1].AddString(mk_StringSelected.Id, mk_StringSelected);
             }
             StringEditUIUpdate(e_StringViewState.Disabled);
             // FillStringView creates new list items, so the remembered row is found again by its

@@ -28,6 +28,9 @@ namespace StringTableEditor
       // The default locale is registered at once, so DefaultLocale is never null for a table built
       // this way.
       mk_Locales.Add(ai_DefaultLocale, new k_Locale(ai_DefaultLocale));
+      // The virtual groups exist from the start, as in a loaded table.
+      mk_Groups.Add(-2, new k_Group(-2, "Missing Strings"));
+      mk_Groups.Add(-1, new k_Group(-1, "All Strings"));
     }
 
     public k_StringTable()

@@ -47,7 +47,7 @@ namespace StringTableEditor.Tests
     /// <summary>
     /// Runs a step, giving each modal dialog it opens to the next answer. Returns the texts of
     /// the dialogs, the message for a message box and the title otherwise. A dialog beyond the
-    /// answers is cancelled and still listed.
+    /// answers is cancelled and still listed. A dialog that stays open is answered once.
     /// </summary>
     public static List<string> Dialogs(Action ak_Step, params Action<Form>[] ak_Answers)
     {
@@ -64,10 +64,10 @@ namespace StringTableEditor.Tests
               continue;
             FieldInfo lk_Message = lk_Form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             lk_Texts.Add(lk_Message != null ? (string)lk_Message.GetValue(lk_Form) : lk_Form.Text);
-            if (lk_Texts.Count <= ak_Answers.Length)
-              ak_Answers[lk_Texts.Count - 1](lk_Form);
-            else
-              lk_Form.DialogResult = DialogResult.Cancel;
+            // The answer runs from the message loop, so that the dialogs it opens in turn are
+            // answered by later ticks.
+            Action<Form> lk_Answer = lk_Texts.Count <= ak_Answers.Length ? ak_Answers[lk_Texts.Count - 1] : Press(DialogResult.Cancel);
+            lk_Form.BeginInvoke(lk_Answer, lk_Form);
             return;
           }
         };
