@@ -67,8 +67,11 @@ namespace StringTableEditor
       {
          InitializeComponent();
          // Mono's automatic size of the top tool strip panel covers the menu row alone and hides the
-         // tool bars; without it, the panel takes the height of its rows.
+         // tool bars; without it, the panel takes the height of its rows. Mono also sizes a tool
+         // strip text box by its text, so the empty boxes keep their designer widths as least width.
          toolStripContainer1.TopToolStripPanel.AutoSize = false;
+         mk_SearchEdt.Control.MinimumSize = new Size(130, 0);
+         mk_GotoIdEdt.Control.MinimumSize = new Size(50, 0);
          FillStringType();
          if (ak_Args.Length == 0)
          {
@@ -116,8 +119,9 @@ namespace StringTableEditor
 
 		void mk_GroupView_DragDrop( object sender, DragEventArgs e )
 		{
-			// Each dragged string is taken out of the table and then added back to Strings under
-			// the same key. This relies on RemoveString having removed the Strings entry first.
+			// Each dragged string is taken out of the table and then added back to Strings and to
+			// "All Strings" under the same key. This relies on RemoveString having removed the
+			// Strings entry first.
 			foreach ( var i in mk_DragSelectedStrings )
 			{
 				mk_StringTable.RemoveString( i.Value );
@@ -125,6 +129,7 @@ namespace StringTableEditor
 				// the row under the cursor.
 				k_Group g = mk_GroupView.SelectedItems[0].Tag as k_Group;
 				mk_StringTable.Strings.Add( i.Key, i.Value );
+				mk_StringTable.Groups[ -1 ].AddString( i.Key, i.Value );
                mk_StringTable.Groups[ g.Id ].AddString( i.Key, i.Value );
 
 				mb_Dirty = true;
@@ -1056,7 +1061,8 @@ namespace StringTableEditor
          bool b_Found = false;
          k_String v_String = null;
 
-         foreach (var item in mk_StringTable.Groups.Values)
+         // Selecting a group row rebuilds group -2, so the loops run over a copy of the groups.
+         foreach (var item in mk_StringTable.Groups.Values.ToArray())
          {
             if (item.Id != -1 && item.Strings.ContainsKey(ai_Id))
             {
@@ -1083,7 +1089,7 @@ namespace StringTableEditor
          // The second pass includes group -1.
          if (!b_Found)
          {
-            foreach (var item in mk_StringTable.Groups.Values)
+            foreach (var item in mk_StringTable.Groups.Values.ToArray())
             {
                if (item.Strings.ContainsKey(ai_Id))
                {
