@@ -153,6 +153,10 @@ namespace StringTableEditor.Tests
           SelectGroup(lk_Editor, 1);
           SelectStrings(lk_Editor, 11);
           lk_Editor.Click("mk_EditStringBtn");
+          // While editing, the selection cannot move to another row.
+          ListView lk_View = lk_Editor.Get<ListView>("mk_StringView");
+          lk_View.Items[0].Selected = true;
+          Assert.Equal(new[] { "11" }, lk_View.SelectedItems.Cast<ListViewItem>().Select(i => i.Text));
           Type(lk_Editor, "mk_StringIdEdt", "15");
           Type(lk_Editor, "mk_StringText", "Edit\r\nmore");
           Type(lk_Editor, "mk_StringWKNEdt", "EDIT");
