@@ -729,6 +729,9 @@ namespace StringTableEditor
 
       private void InitStringTableViews()
       {
+         // The previous table's selection is dropped first: clearing the lists raises no deselection.
+         DeselectGroups();
+         DeselectStrings();
          FillGroups();
          FillLanguages();
          StringEditUIUpdate(e_StringViewState.Disabled);

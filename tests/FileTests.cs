@@ -110,9 +110,15 @@ namespace StringTableEditor.Tests
       File.WriteAllText(Path.Combine(ls_Sub, "groups.xml"), @"<Meta><Group Id=""3"" Name=""Windows""><MetaInfo StringId=""5""><Name>WIN</Name></MetaInfo></Group></Meta>");
       Gui.Run(() =>
       {
-        using (Editor lk_Editor = new Editor())
+        using (Editor lk_Editor = new Editor(WriteTable()))
         {
+          EditTests.SelectGroup(lk_Editor, 1);
+          EditTests.SelectStrings(lk_Editor, 10);
+          Assert.Equal("10", lk_Editor.Get<TextBox>("mk_StringIdEdt").Text);
           Gui.Dialogs(() => lk_Editor.Click("mk_FileOpenMenu"), Pick(ls_File));
+          // The previous table's group and string are dropped.
+          Assert.Empty(lk_Editor.Get<ListView>("mk_StringView").Items);
+          Assert.Equal("", lk_Editor.Get<TextBox>("mk_StringIdEdt").Text);
           k_StringTable lk_Table = lk_Editor.Table;
           Assert.Equal("Fenster", lk_Table.Groups[3].Strings[5].GetTranslation(1031).ls_Translation);
           Assert.Equal("WIN", lk_Table.Strings[5].MetaInfo.ms_Name);
@@ -224,6 +230,8 @@ namespace StringTableEditor.Tests
           k_StringTable lk_Table = lk_Editor.Table;
           lk_Table.Strings[10].SetTranslation(new k_Translation(1033, "Changed"));
           Gui.Set(lk_Editor.Form, "mb_Dirty", true);
+          EditTests.SelectGroup(lk_Editor, 1);
+          EditTests.SelectStrings(lk_Editor, 10);
 
           var lk_Texts = Gui.Dialogs(() => lk_Editor.Click("mk_FileNewMenu"), Gui.Press(DialogResult.Cancel));
           Assert.Equal(new[] { Properties.Resources.QuestionSaveChanges }, lk_Texts);
@@ -232,6 +240,8 @@ namespace StringTableEditor.Tests
           Gui.Dialogs(() => lk_Editor.Click("mk_NewStringTableBtn"), Gui.Press(DialogResult.Yes));
           Assert.Equal("Changed", k_StringTable.LoadStringTable(ls_File).Strings[10].GetTranslation(1033).ls_Translation);
           Assert.Empty(lk_Editor.Table.Strings);
+          Assert.Empty(lk_Editor.Get<ListView>("mk_StringView").Items);
+          Assert.Equal("", lk_Editor.Get<TextBox>("mk_StringIdEdt").Text);
           Assert.Equal(string.Format(Properties.Resources.TitleString, Properties.Resources.NewStringTable), lk_Editor.Form.Text);
 
           k_StringTable lk_New = lk_Editor.Table;
