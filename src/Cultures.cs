@@ -130,7 +130,7 @@ namespace StringTableEditor
 
                 // Clearing happens only after the empty-selection check and the loss confirmation,
                 // so either refusal leaves the table's locales unchanged. The list is then rebuilt
-                // solely from ticked rows, keyed by LCID.
+                // solely from ticked rows, keyed by LCID; cultures sharing an LCID give one locale.
                 mk_StringTable.Locales.Clear();
 
                 k_Locale locale;
@@ -139,7 +139,7 @@ namespace StringTableEditor
                     if (key.Checked)
                     {
                         locale = new k_Locale(((CultureInfo)key.Tag).LCID);
-                        mk_StringTable.Locales.Add(locale.LocaleId, locale);
+                        mk_StringTable.Locales[locale.LocaleId] = locale;
                     }
                 }
                 // The Cancel button sets DialogResult.Cancel itself.

@@ -145,7 +145,7 @@ namespace StringTableEditor
 			// refilled and this collection empties. The Count check then keeps the snapshot taken
 			// while it still listed the dragged rows.
 			ListView.SelectedListViewItemCollection items = (ListView.SelectedListViewItemCollection)e.Data.GetData( typeof( ListView.SelectedListViewItemCollection ) );
-			if ( items.Count > 0 )
+			if ( items != null && items.Count > 0 )
 			{
 				mk_DragSelectedStrings = new Dictionary<int, k_String>();
 				foreach ( ListViewItem item in items )
@@ -154,7 +154,8 @@ namespace StringTableEditor
 					mk_DragSelectedStrings.Add( s.Id, s );
 				}
 			}
-			e.Effect = e.AllowedEffect;
+			// Data from another program holds no rows and is refused, so no drop moves the last snapshot.
+			e.Effect = ( items != null ) ? e.AllowedEffect : DragDropEffects.None;
 
 			if ( items != null )
 			{
@@ -454,6 +455,7 @@ namespace StringTableEditor
             mk_DeleteGroupMenu.Enabled = false;
             mk_DeleteGroupBtn.Enabled = false;
             mk_RenameGroupBtn.Enabled = false;
+            mk_EditRenameMenu.Enabled = false;
             mk_RenameGroupsContextMenu.Enabled = false;
             mk_DeleteGroupsContextMenu.Enabled = false;
          }
@@ -504,6 +506,8 @@ namespace StringTableEditor
 
 				if (ak_String.MetaInfo.ms_Name != null)
 					mk_StringWKNEdt.Text = ak_String.MetaInfo.ms_Name;
+				else
+					mk_StringWKNEdt.Text = string.Empty;
 
             mk_StringTypeCombo.SelectedIndex = (int)ak_String.Type;
 
@@ -886,7 +890,7 @@ namespace StringTableEditor
 
             mb_Dirty = true;
          }
-         catch (FormatException fe)
+         catch (Exception fe) when (fe is FormatException || fe is OverflowException)
          {
             MessageBox.Show(string.Format(Properties.Resources.ErrorValidation, fe.Message), Properties.Resources.StringTableEditorTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return false;
@@ -1067,7 +1071,7 @@ namespace StringTableEditor
          // Selecting a group row rebuilds group -2, so the loops run over a copy of the groups.
          foreach (var item in mk_StringTable.Groups.Values.ToArray())
          {
-            if (item.Id != -1 && item.Strings.ContainsKey(ai_Id))
+            if (!b_Found && item.Id != -1 && item.Strings.ContainsKey(ai_Id))
             {
                foreach (var i in mk_GroupView.Items)
                {
@@ -1259,6 +1263,9 @@ namespace StringTableEditor
                if (v_Result == DialogResult.Yes)
                {
                   SaveFile();
+                  // Still dirty when Save As was cancelled: the current table stays.
+                  if (mb_Dirty)
+                     return true;
                }
                mk_StringTable = k_StringTable.LoadStringTable(as_FileName);
                // Saving later writes the same format the file was loaded in.
@@ -1310,6 +1317,9 @@ namespace StringTableEditor
             if (v_Result == DialogResult.Yes)
             {
                SaveFile();
+               // Still dirty when Save As was cancelled: the current table stays.
+               if (mb_Dirty)
+                  return;
             }
             CreateNewStringTable();
          }
@@ -1360,7 +1370,7 @@ namespace StringTableEditor
 				mk_StringIdEdt.Text = mk_StringTable.FindNextFreeStringId( int.Parse( mk_StringIdEdt.Text, mk_FormatProvider ) ).ToString( mk_FormatProvider );
 				mb_Dirty = true;
 			}
-			catch ( FormatException )
+			catch ( Exception ex ) when ( ex is FormatException || ex is OverflowException )
 			{
             MessageBox.Show(Properties.Resources.PleaseEnterId, Properties.Resources.StringTableEditorTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -1554,7 +1564,7 @@ namespace StringTableEditor
 			{
 				i = int.Parse( mk_GotoIdEdt.Text, mk_FormatProvider );
 			}
-			catch ( FormatException )
+			catch ( Exception ex ) when ( ex is FormatException || ex is OverflowException )
 			{
             MessageBox.Show(Properties.Resources.PleaseEnterId, Properties.Resources.StringTableEditorTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -1594,6 +1604,8 @@ namespace StringTableEditor
 				{
 					SaveSelectedString();
 					SaveFile();
+					// Still dirty when Save As was cancelled: the form stays open.
+					e.Cancel = mb_Dirty;
 				}
 			}
 			else

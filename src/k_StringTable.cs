@@ -367,9 +367,10 @@ namespace StringTableEditor
                 break;
 
               case "Width":
-                if (lk_MI.Value.Length > 0)
+                string ls_Width = lk_MI.ReadString();
+                if (ls_Width.Length > 0)
                 {
-                  lr_MetaInfo.mi_Width = XmlConvert.ToInt32(lk_MI.ReadString());
+                  lr_MetaInfo.mi_Width = XmlConvert.ToInt32(ls_Width);
                 }
                 break;
 

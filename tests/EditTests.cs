@@ -152,6 +152,11 @@ namespace StringTableEditor.Tests
         {
           SelectGroup(lk_Editor, 1);
           SelectStrings(lk_Editor, 11);
+          // Cancel shows the string as it is: it has no name.
+          lk_Editor.Click("mk_EditStringBtn");
+          Type(lk_Editor, "mk_StringWKNEdt", "DROPPED");
+          lk_Editor.Click("mk_CancelBtn");
+          Assert.Equal("", lk_Editor.Get<TextBox>("mk_StringWKNEdt").Text);
           lk_Editor.Click("mk_EditStringBtn");
           // While editing, the selection cannot move to another row.
           ListView lk_View = lk_Editor.Get<ListView>("mk_StringView");
@@ -197,11 +202,16 @@ namespace StringTableEditor.Tests
           Type(lk_Editor, "mk_StringIdEdt", "ten");
           lk_Texts = Gui.Dialogs(() => lk_Editor.Click("mk_OkBtn"), Gui.Press(DialogResult.OK));
           Assert.StartsWith(Properties.Resources.ErrorValidation.Substring(0, 10), lk_Texts.Single());
+          Type(lk_Editor, "mk_StringIdEdt", "99999999999");
+          lk_Texts = Gui.Dialogs(() => lk_Editor.Click("mk_OkBtn"), Gui.Press(DialogResult.OK));
+          Assert.StartsWith(Properties.Resources.ErrorValidation.Substring(0, 10), lk_Texts.Single());
           Assert.True(lk_Editor.Get<Button>("mk_CancelBtn").Enabled);
           Assert.False(lk_Editor.Get<TextBox>("mk_StringIdEdt").ReadOnly);
           Assert.Equal(new[] { 10, 11, 20 }, lk_Editor.Table.Strings.Keys);
 
-          // Next free ID
+          // Next free ID, from a number too large as from no number
+          Assert.Equal(new[] { Properties.Resources.PleaseEnterId }, Gui.Dialogs(() => lk_Editor.Click("mk_NextFreeIdBtn"), Gui.Press(DialogResult.OK)));
+          Type(lk_Editor, "mk_StringIdEdt", "ten");
           Gui.Dialogs(() => lk_Editor.Click("mk_NextFreeIdBtn"), Gui.Press(DialogResult.OK));
           Type(lk_Editor, "mk_StringIdEdt", "10");
           Assert.Empty(Gui.Dialogs(() => lk_Editor.Click("mk_NextFreeIdBtn")));
@@ -330,6 +340,15 @@ namespace StringTableEditor.Tests
           Gui.Dialogs(() => lk_Combo.SelectedIndex = 0, f => { Tick(f, 1031, false); Ok(f); }, Gui.Press(DialogResult.Yes));
           Assert.Equal(new[] { 1033, 1036 }, lk_Table.Locales.Keys);
           Assert.Equal(3, lk_Combo.Items.Count);
+
+          // Two cultures with one locale ID, such as zh-Hans and zh-CHS, give one language.
+          Gui.Dialogs(() => lk_Editor.Click("mk_ToolsOptionsMenu"), f =>
+          {
+            foreach (ListViewItem lk_Item in Gui.Get<ListView>(f, "mk_Cultures").Items)
+              lk_Item.Checked |= lk_Item.Text == "4";
+            Ok(f);
+          });
+          Assert.Equal(new[] { 4, 1033, 1036 }, lk_Table.Locales.Keys);
         }
       });
     }

@@ -107,7 +107,7 @@ namespace StringTableEditor.Tests
       string ls_Sub = Path.Combine(Path.GetDirectoryName(ls_File), "sub");
       Directory.CreateDirectory(ls_Sub);
       File.WriteAllText(Path.Combine(ls_Sub, "de.xml"), @"<Locale Lcid=""1031""><String Id=""5"">Fenster</String></Locale>");
-      File.WriteAllText(Path.Combine(ls_Sub, "groups.xml"), @"<Meta><Group Id=""3"" Name=""Windows""><MetaInfo StringId=""5""><Name>WIN</Name></MetaInfo></Group></Meta>");
+      File.WriteAllText(Path.Combine(ls_Sub, "groups.xml"), @"<Meta><Group Id=""3"" Name=""Windows""><MetaInfo StringId=""5""><Name>WIN</Name><Width>120</Width></MetaInfo></Group></Meta>");
       Gui.Run(() =>
       {
         using (Editor lk_Editor = new Editor(WriteTable()))
@@ -122,6 +122,7 @@ namespace StringTableEditor.Tests
           k_StringTable lk_Table = lk_Editor.Table;
           Assert.Equal("Fenster", lk_Table.Groups[3].Strings[5].GetTranslation(1031).ls_Translation);
           Assert.Equal("WIN", lk_Table.Strings[5].MetaInfo.ms_Name);
+          Assert.Equal(120, lk_Table.Strings[5].MetaInfo.mi_Width);
           Assert.Equal(string.Format(Properties.Resources.TitleString, "main.strings"), lk_Editor.Form.Text);
           Assert.Equal(1031, ((k_Locale)lk_Editor.Get<ToolStripComboBox>("mk_LangCombo").SelectedItem).LocaleId);
         }
@@ -245,7 +246,12 @@ namespace StringTableEditor.Tests
           Assert.Equal(string.Format(Properties.Resources.TitleString, Properties.Resources.NewStringTable), lk_Editor.Form.Text);
 
           k_StringTable lk_New = lk_Editor.Table;
+          // Yes, then cancelling Save As for a table never saved, keeps it, for New and Open alike.
           Gui.Set(lk_Editor.Form, "mb_Dirty", true);
+          Assert.Equal(2, Gui.Dialogs(() => lk_Editor.Click("mk_FileNewMenu"), Gui.Press(DialogResult.Yes), Gui.Press(DialogResult.Cancel)).Count);
+          Assert.Same(lk_New, lk_Editor.Table);
+          Assert.Equal(3, Gui.Dialogs(() => lk_Editor.Click("mk_FileOpenMenu"), Pick(ls_File), Gui.Press(DialogResult.Yes), Gui.Press(DialogResult.Cancel)).Count);
+          Assert.Same(lk_New, lk_Editor.Table);
           Assert.Single(Gui.Dialogs(() => lk_Editor.Click("mk_FileNewMenu"), Gui.Press(DialogResult.No)));
           Assert.NotSame(lk_New, lk_Editor.Table);
         }

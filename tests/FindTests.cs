@@ -89,7 +89,16 @@ namespace StringTableEditor.Tests
           Assert.Equal(new[] { 20 }, Selected(lk_Editor, "mk_StringView"));
           Assert.Equal("20", lk_Editor.Get<TextBox>("mk_StringIdEdt").Text);
 
+          // String 11 lacks German, so it is in "Missing Strings" and group 1: one of them is shown.
+          lk_Editor.Get<ToolStripComboBox>("mk_LangCombo").SelectedItem = lk_Editor.Table.Locales[1031];
+          lk_Goto.Text = "11";
+          lk_Editor.Click("mk_GotoIdBtn");
+          Assert.Single(Selected(lk_Editor, "mk_GroupView"));
+          Assert.Equal(new[] { 11 }, Selected(lk_Editor, "mk_StringView"));
+
           lk_Goto.Text = "twenty";
+          Assert.Equal(new[] { Properties.Resources.PleaseEnterId }, Gui.Dialogs(() => lk_Editor.Click("mk_GotoIdBtn"), Gui.Press(DialogResult.OK)));
+          lk_Goto.Text = "99999999999";
           Assert.Equal(new[] { Properties.Resources.PleaseEnterId }, Gui.Dialogs(() => lk_Editor.Click("mk_GotoIdBtn"), Gui.Press(DialogResult.OK)));
           lk_Goto.Text = "99";
           Assert.Equal(new[] { Properties.Resources.NoStringFound }, Gui.Dialogs(() => lk_Editor.Click("mk_GotoIdBtn"), Gui.Press(DialogResult.OK)));
@@ -124,6 +133,11 @@ namespace StringTableEditor.Tests
           Assert.Equal(new[] { 10, 11, 20 }, lk_Table.Groups[-1].Strings.Keys);
           Assert.Equal(new[] { 10, 11, 20 }, lk_Table.Strings.Keys);
           Assert.True(Gui.Get<bool>(lk_Editor.Form, "mb_Dirty"));
+
+          // A file from another program is refused, so no drop moves the strings again.
+          DragEventArgs lk_File = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "a.txt" }), 0, lk_Over.X, lk_Over.Y, DragDropEffects.Copy, DragDropEffects.None);
+          Gui.Call(lk_Editor.Form, "mk_GroupView_DragOver", lk_Groups, lk_File);
+          Assert.Equal(DragDropEffects.None, lk_File.Effect);
         }
       });
     }
@@ -191,6 +205,14 @@ namespace StringTableEditor.Tests
         Gui.Dialogs(lk_Form.Close, Gui.Press(DialogResult.No));
         Assert.True(lk_Form.IsDisposed);
         Assert.Equal(ls_Saved, File.ReadAllText(ls_File));
+
+        // Yes, then cancelling Save As for a table never saved, keeps the window open.
+        using (Editor lk_New = new Editor())
+        {
+          Gui.Set(lk_New.Form, "mb_Dirty", true);
+          Assert.Equal(2, Gui.Dialogs(lk_New.Form.Close, Gui.Press(DialogResult.Yes), Gui.Press(DialogResult.Cancel)).Count);
+          Assert.False(lk_New.Form.IsDisposed);
+        }
 
         // Yes on File > Exit stores the pending edit and saves, and the program ends.
         Change("Saved");
