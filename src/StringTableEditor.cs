@@ -551,7 +551,7 @@ namespace StringTableEditor
                t = new k_Translation(((k_Locale)mk_LangCombo.SelectedItem).LocaleId, string.Empty);
             ab_NotFound = true;
          }
-         return t.ls_Translation;
+         return t.ms_Translation;
       }
 
       private ListViewItem CreateStringViewItem(k_String ak_String)
@@ -600,7 +600,7 @@ namespace StringTableEditor
                // UpdateStatus reports its count as missing strings.
                if (mk_GroupSelected.Id == -2)
                {
-                  mk_StringTable.UpdateVirtualMissingFilesGroup(((k_Locale)mk_LangCombo.SelectedItem).LocaleId);
+                  mk_StringTable.UpdateVirtualMissingStringsGroup(((k_Locale)mk_LangCombo.SelectedItem).LocaleId);
                   mk_GroupSelected = mk_StringTable.Groups[-2];
                }
                mb_DisableStringUpdate = true;
@@ -674,7 +674,7 @@ namespace StringTableEditor
             foreach (var i in mk_GroupSelected.Strings.Values)
             {
                translation = mk_StringTable.GetNearestTranslation(i.Id, ((k_Locale)mk_LangCombo.SelectedItem).LocaleId);
-               if (translation != null && translation.ls_Translation.ToLower().Contains(mk_SearchEdt.Text.ToLower()))
+               if (translation != null && translation.ms_Translation.ToLower().Contains(mk_SearchEdt.Text.ToLower()))
                {
                   strings.Add(i.Id, i);
                }
@@ -1293,7 +1293,7 @@ namespace StringTableEditor
          // Index 0 is the "Add new language..." entry, which has no missing-string count.
          if (mk_LangCombo.SelectedIndex != 0)
          {
-            mk_StringTable.UpdateVirtualMissingFilesGroup(((k_Locale)mk_LangCombo.SelectedItem).LocaleId);
+            mk_StringTable.UpdateVirtualMissingStringsGroup(((k_Locale)mk_LangCombo.SelectedItem).LocaleId);
 
             mk_StatusLbl.Text = string.Format("Strings: {0}, Groups: {1}, Missing Strings in this language: {2}",
                                               mk_StringTable.Strings.Count.ToString(mk_FormatProvider), 

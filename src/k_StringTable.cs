@@ -349,7 +349,7 @@ namespace StringTableEditor
       // created.
       if (li_Id != 0)
       {
-        k_String ak_String = this.GetString(li_Id);
+        k_String lk_String = this.GetString(li_Id);
         k_String.r_MetaInformation lr_MetaInfo = new k_String.r_MetaInformation();
 
         while (lk_MI.Read())
@@ -380,11 +380,11 @@ namespace StringTableEditor
           }
         }
 
-        ak_String.MetaInfo = lr_MetaInfo;
+        lk_String.MetaInfo = lr_MetaInfo;
 
         // The string is attached to mk_Group, the group last read. A MetaInfo must therefore
         // follow its Group element, which WriteGroups ensures by nesting them.
-        this.mk_Group.AddString(li_Id, ak_String);
+        this.mk_Group.AddString(li_Id, lk_String);
       }
     }
 
@@ -458,19 +458,19 @@ namespace StringTableEditor
       k_Group lk_Group = new k_Group(-1, "All Strings");
       lk_StringTable.Groups.Add(-1, lk_Group);
 
-      string[] lau_Strings = lk_StringTable.LoadStringFile(as_File);
+      string[] las_SubFiles = lk_StringTable.LoadStringFile(as_File);
 
       string ls_MainPath = Path.GetDirectoryName(as_File);
 
       // Without any Src entry in the main file, everything was read from one file. The flag
       // records that for later saving.
-      LastWasSingleFile = lau_Strings.Length == 0;
+      LastWasSingleFile = las_SubFiles.Length == 0;
 
-      foreach (String subFile in lau_Strings)
+      foreach (string ls_SubFile in las_SubFiles)
       {
         // Referenced files are read into the same table, so their locales, groups and strings
         // merge with those already loaded.
-        lk_StringTable.LoadStringFile(Path.Combine(ls_MainPath, subFile));
+        lk_StringTable.LoadStringFile(Path.Combine(ls_MainPath, ls_SubFile));
       }
 
       if (lk_StringTable.mb_Autoprobing)
@@ -593,7 +593,7 @@ namespace StringTableEditor
           }
           ak_Writer.WriteAttributeString("Type", ls_Type);
 
-          ak_Writer.WriteString(lk_Trans.ls_Translation);
+          ak_Writer.WriteString(lk_Trans.ms_Translation);
 
           ak_Writer.WriteEndElement();
         }
@@ -769,11 +769,6 @@ namespace StringTableEditor
       {
         lk_Translation = lk_String.GetTranslation();
       }
-      if (lk_Translation == null)
-      {
-        lk_Translation = null;
-      }
-
       return lk_Translation;
     }
 
@@ -822,7 +817,7 @@ namespace StringTableEditor
 
     #endregion
 
-    public void UpdateVirtualMissingFilesGroup(int ai_Lcid)
+    public void UpdateVirtualMissingStringsGroup(int ai_Lcid)
     {
       // The missing group is rebuilt from scratch on each call, so strings translated since the
       // last call drop out of it.

@@ -8,7 +8,7 @@ namespace StringTableEditor
     public k_Translation(int ai_Lcid, string as_Translation)
     {
       mi_LocaleId = ai_Lcid;
-      ls_Translation = as_Translation;
+      ms_Translation = as_Translation;
     }
 
     /// <summary>
@@ -16,7 +16,7 @@ namespace StringTableEditor
     /// </summary>
     private int mi_LocaleId;
 
-    public string ls_Translation;
+    public string ms_Translation;
 
     public int LocaleId
     {

@@ -127,7 +127,7 @@ namespace StringTableEditor.Tests
           k_String lk_String = lk_Editor.Table.Groups[2].Strings[1];
           Assert.Same(lk_String, lk_Editor.Table.Strings[1]);
           Assert.Same(lk_String, lk_Editor.Table.Groups[-1].Strings[1]);
-          Assert.Equal("Goodbye", lk_String.GetTranslation(1033).ls_Translation);
+          Assert.Equal("Goodbye", lk_String.GetTranslation(1033).ms_Translation);
           Assert.Single(lk_String.Translations);
           Assert.Equal("BYE", lk_String.MetaInfo.ms_Name);
           Assert.Equal("Farewell", lk_String.MetaInfo.ms_Description);
@@ -176,7 +176,7 @@ namespace StringTableEditor.Tests
           Assert.Same(lk_String, lk_Table.Groups[-1].Strings[15]);
           Assert.False(lk_Table.Groups[-1].Strings.ContainsKey(11));
           Assert.Equal(15, lk_String.Id);
-          Assert.Equal("Edit\r\nmore", lk_String.GetTranslation(1033).ls_Translation);
+          Assert.Equal("Edit\r\nmore", lk_String.GetTranslation(1033).ms_Translation);
           Assert.Equal("EDIT", lk_String.MetaInfo.ms_Name);
           Assert.Equal("The edit menu", lk_String.MetaInfo.ms_Description);
           Assert.Equal(e_StringType.TextHtml, lk_String.Type);
@@ -264,8 +264,8 @@ namespace StringTableEditor.Tests
           lk_Editor.Click("mk_OkBtn");
 
           k_String lk_String = lk_Editor.Table.Strings[11];
-          Assert.Equal("Bearbeiten", lk_String.GetTranslation(1031).ls_Translation);
-          Assert.Equal("Edit", lk_String.GetTranslation(1033).ls_Translation);
+          Assert.Equal("Bearbeiten", lk_String.GetTranslation(1031).ms_Translation);
+          Assert.Equal("Edit", lk_String.GetTranslation(1033).ms_Translation);
           Assert.Equal(-1, lk_View.Items[1].ImageIndex);
         }
       });

@@ -73,8 +73,8 @@ namespace StringTableEditor.Tests
       Assert.Equal("FILE", ak_Table.Strings[10].MetaInfo.ms_Name);
       Assert.Equal("Greeting", ak_Table.Strings[20].MetaInfo.ms_Description);
       Assert.Equal(e_StringType.TextHtml, ak_Table.Strings[20].Type);
-      Assert.Equal("Hello <b>world</b>", ak_Table.Strings[20].GetTranslation(1033).ls_Translation);
-      Assert.Equal("Datei", ak_Table.Strings[10].GetTranslation(1031).ls_Translation);
+      Assert.Equal("Hello <b>world</b>", ak_Table.Strings[20].GetTranslation(1033).ms_Translation);
+      Assert.Equal("Datei", ak_Table.Strings[10].GetTranslation(1031).ms_Translation);
       Assert.Null(ak_Table.Strings[11].GetTranslation(1031));
     }
 
@@ -120,7 +120,7 @@ namespace StringTableEditor.Tests
           Assert.Empty(lk_Editor.Get<ListView>("mk_StringView").Items);
           Assert.Equal("", lk_Editor.Get<TextBox>("mk_StringIdEdt").Text);
           k_StringTable lk_Table = lk_Editor.Table;
-          Assert.Equal("Fenster", lk_Table.Groups[3].Strings[5].GetTranslation(1031).ls_Translation);
+          Assert.Equal("Fenster", lk_Table.Groups[3].Strings[5].GetTranslation(1031).ms_Translation);
           Assert.Equal("WIN", lk_Table.Strings[5].MetaInfo.ms_Name);
           Assert.Equal(120, lk_Table.Strings[5].MetaInfo.mi_Width);
           Assert.Equal(string.Format(Properties.Resources.TitleString, "main.strings"), lk_Editor.Form.Text);
@@ -145,7 +145,7 @@ namespace StringTableEditor.Tests
           Gui.Dialogs(() => lk_Editor.Click("mk_OpenBtn"), Pick(ls_File));
           k_StringTable lk_Table = lk_Editor.Table;
           Assert.Equal(new[] { 1033, 1036 }, lk_Table.Locales.Keys);
-          Assert.Equal("Sept", lk_Table.Groups[1].Strings[7].GetTranslation(1036).ls_Translation);
+          Assert.Equal("Sept", lk_Table.Groups[1].Strings[7].GetTranslation(1036).ms_Translation);
           Assert.Equal("SEVEN", lk_Table.Strings[7].MetaInfo.ms_Name);
           Assert.False(lk_Table.Strings.ContainsKey(8));
         }
@@ -188,7 +188,7 @@ namespace StringTableEditor.Tests
       });
       k_StringTable lk_Table = k_StringTable.LoadStringTable(ls_File);
       Assert.True(k_StringTable.LastWasSingleFile);
-      Assert.Equal("Bearbeiten", lk_Table.Strings[11].GetTranslation(1031).ls_Translation);
+      Assert.Equal("Bearbeiten", lk_Table.Strings[11].GetTranslation(1031).ms_Translation);
       lk_Table.Strings[11].Translations.Remove(1031);
       AssertSample(lk_Table);
       // The virtual groups are not written.
@@ -239,7 +239,7 @@ namespace StringTableEditor.Tests
           Assert.Same(lk_Table, lk_Editor.Table);
 
           Gui.Dialogs(() => lk_Editor.Click("mk_NewStringTableBtn"), Gui.Press(DialogResult.Yes));
-          Assert.Equal("Changed", k_StringTable.LoadStringTable(ls_File).Strings[10].GetTranslation(1033).ls_Translation);
+          Assert.Equal("Changed", k_StringTable.LoadStringTable(ls_File).Strings[10].GetTranslation(1033).ms_Translation);
           Assert.Empty(lk_Editor.Table.Strings);
           Assert.Empty(lk_Editor.Get<ListView>("mk_StringView").Items);
           Assert.Equal("", lk_Editor.Get<TextBox>("mk_StringIdEdt").Text);

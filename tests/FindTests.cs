@@ -226,7 +226,7 @@ namespace StringTableEditor.Tests
         Application.Run(lk_Form);
         Assert.True(lk_Form.IsDisposed);
       });
-      Assert.Equal("Saved", k_StringTable.LoadStringTable(ls_File).Strings[10].GetTranslation(1033).ls_Translation);
+      Assert.Equal("Saved", k_StringTable.LoadStringTable(ls_File).Strings[10].GetTranslation(1033).ms_Translation);
     }
   }
 }

@@ -18,11 +18,11 @@ namespace StringTableEditor.Tests
       lk_Table.AddString(2, 1033, "en-US", e_StringType.TextPlain);
       lk_Table.AddString(3, 1031, "de-DE", e_StringType.TextPlain);
 
-      Assert.Equal("es-ES", lk_Table.GetNearestTranslation(1, 3082).ls_Translation);
+      Assert.Equal("es-ES", lk_Table.GetNearestTranslation(1, 3082).ms_Translation);
       // es-MX (0x080A) has the main language es (0x0A).
-      Assert.Equal("es", lk_Table.GetNearestTranslation(1, 2058).ls_Translation);
-      Assert.Equal("en-US", lk_Table.GetNearestTranslation(2, 3082).ls_Translation);
-      Assert.Equal("de-DE", lk_Table.GetNearestTranslation(3, 3082).ls_Translation);
+      Assert.Equal("es", lk_Table.GetNearestTranslation(1, 2058).ms_Translation);
+      Assert.Equal("en-US", lk_Table.GetNearestTranslation(2, 3082).ms_Translation);
+      Assert.Equal("de-DE", lk_Table.GetNearestTranslation(3, 3082).ms_Translation);
       Assert.Null(lk_Table.GetNearestTranslation(4, 3082));
     }
   
@@ -45,7 +45,7 @@ namespace StringTableEditor.Tests
     public void RemovingAStringOrAGroupTakesItsStringsOutOfEveryGroup()
     {
       k_StringTable lk_Table = k_StringTable.LoadStringTable(FileTests.WriteTable());
-      lk_Table.UpdateVirtualMissingFilesGroup(1031);
+      lk_Table.UpdateVirtualMissingStringsGroup(1031);
 
       Assert.True(lk_Table.RemoveString(lk_Table.Strings[11]));
       Assert.True(lk_Table.RemoveGroup(lk_Table.Groups[2]));
