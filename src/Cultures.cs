@@ -103,11 +103,11 @@ namespace StringTableEditor
                 // Set when any unticked row is a culture the table already holds, meaning
                 // confirming would drop its translations.
                 bool lb_Remove = false;
-                foreach (ListViewItem key in mk_Cultures.Items)
+                foreach (ListViewItem k_Item in mk_Cultures.Items)
                 {
-                    if (key.Checked == false)
+                    if (k_Item.Checked == false)
                     {
-                        if (mk_StringTable.Locales.ContainsKey(((CultureInfo)key.Tag).LCID))
+                        if (mk_StringTable.Locales.ContainsKey(((CultureInfo)k_Item.Tag).LCID))
                         {
                             lb_Remove = true;
                         }
@@ -134,11 +134,11 @@ namespace StringTableEditor
                 mk_StringTable.Locales.Clear();
 
                 k_Locale locale;
-                foreach (ListViewItem key in mk_Cultures.Items)
+                foreach (ListViewItem k_Item in mk_Cultures.Items)
                 {
-                    if (key.Checked)
+                    if (k_Item.Checked)
                     {
-                        locale = new k_Locale(((CultureInfo)key.Tag).LCID);
+                        locale = new k_Locale(((CultureInfo)k_Item.Tag).LCID);
                         mk_StringTable.Locales[locale.LocaleId] = locale;
                     }
                 }

@@ -78,7 +78,7 @@ namespace StringTableEditor
             this.mk_FileMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mk_FileNewMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mk_FileOpenMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.openToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
             this.mk_FileSaveMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mk_FileSaveAsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
@@ -647,7 +647,7 @@ namespace StringTableEditor
             this.mk_FileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mk_FileNewMenu,
             this.mk_FileOpenMenu,
-            this.openToolStripMenuItem,
+            this.toolStripMenuItem8,
             this.mk_FileSaveMenu,
             this.mk_FileSaveAsMenu,
             this.toolStripMenuItem1,
@@ -676,10 +676,10 @@ namespace StringTableEditor
             this.mk_FileOpenMenu.Text = global::StringTableEditor.Properties.Resources.Open;
             this.mk_FileOpenMenu.Click += new System.EventHandler(this.FileOpenMenu_Click);
             // 
-            // openToolStripMenuItem
+            // toolStripMenuItem8
             // 
-            this.openToolStripMenuItem.Name = "openToolStripMenuItem";
-            this.openToolStripMenuItem.Size = new System.Drawing.Size(143, 6);
+            this.toolStripMenuItem8.Name = "toolStripMenuItem8";
+            this.toolStripMenuItem8.Size = new System.Drawing.Size(143, 6);
             // 
             // mk_FileSaveMenu
             // 
@@ -1177,7 +1177,7 @@ namespace StringTableEditor
         private System.Windows.Forms.MenuStrip mk_MainMenu;
         private System.Windows.Forms.ToolStripMenuItem mk_FileMenu;
         private System.Windows.Forms.ToolStripMenuItem mk_FileOpenMenu;
-        private System.Windows.Forms.ToolStripSeparator openToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem8;
         private System.Windows.Forms.ToolStripMenuItem mk_FileSaveMenu;
         private System.Windows.Forms.ToolStripMenuItem mk_FileSaveAsMenu;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;

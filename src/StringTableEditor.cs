@@ -880,8 +880,7 @@ namespace StringTableEditor
 
             mk_StringSelected.SetTranslation(new k_Translation(i_LocaleId, string.Join("\r\n",mk_StringText.Lines)));
 
-				k_String.r_MetaInformation sm;
-				sm = new k_String.r_MetaInformation();
+				k_String.r_MetaInformation sm = new k_String.r_MetaInformation();
 				// A blank or whitespace-only name is stored as null. The description is always
 				// stored, possibly empty.
 				sm.ms_Name = (mk_StringWKNEdt.Text.Trim() != string.Empty) ? mk_StringWKNEdt.Text : null;
@@ -904,7 +903,7 @@ namespace StringTableEditor
       /// </summary>
       private bool DeleteSelectedGroups()
       {
-         bool b_CurrentStringIsDeleted = false;
+         bool b_GroupIsDeleted = false;
          if (mk_GroupView.SelectedItems.Count > 0)
          {
             string s_TextToAsk = Properties.Resources.QuestionDeleteGroups;
@@ -919,7 +918,7 @@ namespace StringTableEditor
                   if (v_Group.Id != -1)
                   {
                      mk_StringTable.RemoveGroup(v_Group);
-                     b_CurrentStringIsDeleted = true;
+                     b_GroupIsDeleted = true;
                   }
                }
                mk_GroupSelected = null;
@@ -928,7 +927,7 @@ namespace StringTableEditor
                mb_Dirty = true;
             }
          }
-         return b_CurrentStringIsDeleted;
+         return b_GroupIsDeleted;
       }
 
       private bool DeleteSelectedString()
@@ -963,7 +962,7 @@ namespace StringTableEditor
       /// </summary>
       private bool DeleteSelectedTranslation()
       {
-         bool b_CurrentStringIsDeleted = false;
+         bool b_TranslationIsDeleted = false;
          if (mk_StringView.SelectedItems.Count > 0)
          {
             string s_TextToAsk = Properties.Resources.QuestionDeleteTranslations;
@@ -984,14 +983,14 @@ namespace StringTableEditor
                         mk_StringTable.RemoveString(v_StringWithTrans);
                      }
                   }
-                  b_CurrentStringIsDeleted = true;
+                  b_TranslationIsDeleted = true;
                }
 
                StringEditUIUpdate(e_StringViewState.Disabled);
                mb_Dirty = true;
             }
          }
-         return b_CurrentStringIsDeleted;
+         return b_TranslationIsDeleted;
       }
 
 
@@ -1009,9 +1008,9 @@ namespace StringTableEditor
 
       private void DeselectStrings()
       {
-         foreach (var item in mk_StringView.SelectedItems)
+         foreach (ListViewItem item in mk_StringView.SelectedItems)
          {
-            ((ListViewItem)item).Selected = false;
+            item.Selected = false;
          }
          mk_StringSelected = null;
       }
@@ -1073,20 +1072,20 @@ namespace StringTableEditor
          {
             if (!b_Found && item.Id != -1 && item.Strings.ContainsKey(ai_Id))
             {
-               foreach (var i in mk_GroupView.Items)
+               foreach (ListViewItem i in mk_GroupView.Items)
                {
-                  if (((k_Group)((ListViewItem)i).Tag).Id == item.Id)
+                  if (((k_Group)i.Tag).Id == item.Id)
                   {
-                     ((ListViewItem)i).Selected = true;
+                     i.Selected = true;
                      break;
                   }
                }
-               foreach (var i in mk_StringView.Items)
+               foreach (ListViewItem i in mk_StringView.Items)
                {
-                  if (((k_String)((ListViewItem)i).Tag).Id == ai_Id)
+                  if (((k_String)i.Tag).Id == ai_Id)
                   {
-                     ((ListViewItem)i).Selected = true;
-                     v_String = (k_String)((ListViewItem)i).Tag;
+                     i.Selected = true;
+                     v_String = (k_String)i.Tag;
                      b_Found = true;
                      break;
                   }
@@ -1100,20 +1099,20 @@ namespace StringTableEditor
             {
                if (item.Strings.ContainsKey(ai_Id))
                {
-                  foreach (var i in mk_GroupView.Items)
+                  foreach (ListViewItem i in mk_GroupView.Items)
                   {
-                     if (((k_Group)((ListViewItem)i).Tag).Id == item.Id)
+                     if (((k_Group)i.Tag).Id == item.Id)
                      {
-                        ((ListViewItem)i).Selected = true;
+                        i.Selected = true;
                         break;
                      }
                   }
-                  foreach (var i in mk_StringView.Items)
+                  foreach (ListViewItem i in mk_StringView.Items)
                   {
-                     if (((k_String)((ListViewItem)i).Tag).Id == ai_Id)
+                     if (((k_String)i.Tag).Id == ai_Id)
                      {
-                        ((ListViewItem)i).Selected = true;
-                        v_String = (k_String)((ListViewItem)i).Tag;
+                        i.Selected = true;
+                        v_String = (k_String)i.Tag;
                         b_Found = true;
                         break;
                      }
@@ -1143,8 +1142,7 @@ namespace StringTableEditor
       {
          if (mb_Dirty)
          {
-            DialogResult v_Result = MessageBox.Show(Properties.Resources.QuestionSaveChanges, Properties.Resources.StringTableEditorTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            return v_Result;
+            return MessageBox.Show(Properties.Resources.QuestionSaveChanges, Properties.Resources.StringTableEditorTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
          }
          return DialogResult.No;
       }
@@ -1157,9 +1155,8 @@ namespace StringTableEditor
 			{
 				// FilterIndex is 1-based: 1 is the one-file format, 2 the per-language files.
 				// SaveFile reuses the index chosen here or set by LoadFile.
-				bool b = ( mk_SaveFile.FilterIndex == 1 );
 				mk_StringTable.ms_Basename = Path.GetFileNameWithoutExtension( mk_SaveFile.FileName );
-				if ( b )
+				if ( mk_SaveFile.FilterIndex == 1 )
 					mk_StringTable.SaveAsOneFile( mk_SaveFile.FileName );
 				else
 					mk_StringTable.SaveFiles( mk_SaveFile.FileName );
@@ -1172,8 +1169,7 @@ namespace StringTableEditor
 		{
 			if ( !string.IsNullOrEmpty( mk_SaveFile.FileName ) )
 			{
-				bool b = ( mk_SaveFile.FilterIndex == 1 );
-				if ( b )
+				if ( mk_SaveFile.FilterIndex == 1 )
 					mk_StringTable.SaveAsOneFile( mk_SaveFile.FileName );
 				else
 					mk_StringTable.SaveFiles( mk_SaveFile.FileName );
@@ -1531,7 +1527,7 @@ namespace StringTableEditor
       private void WKNChk_Click(object sender, EventArgs e)
       {
          CheckBox chk = (CheckBox)sender;
-         mk_StringWKNEdt.ReadOnly = (chk.Checked) ? false : true;
+         mk_StringWKNEdt.ReadOnly = !chk.Checked;
       }
 
 		private void mk_SearchEdt_KeyUp( object sender, KeyEventArgs e )
@@ -1659,9 +1655,8 @@ namespace StringTableEditor
 
 		private void GroupView_KeyDown( object sender, KeyEventArgs e )
 		{
-			// Key value 46 is the Delete key. It is gated on the menu item so the key follows the
-			// same enable rules.
-			if(e.KeyValue==46 && mk_DeleteGroupMenu.Enabled == true)
+			// The Delete key is gated on the menu item so the key follows the same enable rules.
+			if(e.KeyCode==Keys.Delete && mk_DeleteGroupMenu.Enabled == true)
 			{
 				if ( DeleteSelectedGroups() )
 				{
@@ -1673,7 +1668,7 @@ namespace StringTableEditor
 		private void StringView_KeyDown( object sender, KeyEventArgs e )
 		{
 			// Delete here removes translations, not strings; whole strings use Shift+Del.
-			if(e.KeyValue==46 && mk_DeleteTranslationMenu.Enabled==true)
+			if(e.KeyCode==Keys.Delete && mk_DeleteTranslationMenu.Enabled==true)
 			{
 				if ( DeleteSelectedTranslation() )
 				{
